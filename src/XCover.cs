@@ -37,19 +37,11 @@ namespace LIVE204
             switch (ledst)
             {
                 case LED_Status.led_default:
-                    {
-                        Color c = Color.FromArgb(0xff, (byte)180, (byte)180, (byte)180);
-                        Brush b = new SolidColorBrush(c);
-                        led.Background = b;
-                    }
+                    led.Background = brushFromRGB(180, 180, 180);
                     break;
 
                 case LED_Status.led_green:
-                    {
-                        Color c = Color.FromArgb(0xff, 0x00, 0xFF, 0x00);
-                        Brush b = new SolidColorBrush(c);
-                        led.Background = b;
-                    }
+                    led.Background = brushFromRGB(0x00, 0xFF, 0x00);
                     break;
 
                 case LED_Status.led_red:
